@@ -11,6 +11,10 @@ namespace XNBExport
 		private GraphicsDeviceManager gdm;
 		private Texture2D[] texture;
 		private string[] name;
+		static void Main(string[] args)
+		{
+			new ExportGame(args.Length > 0 ? args[0] : "").Run();
+		}
 		
 		public ExportGame(string name)
 		{
