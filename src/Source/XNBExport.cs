@@ -9,8 +9,8 @@ namespace XNBExport
 	public class ExportGame : Game
 	{
 		private GraphicsDeviceManager gdm;
-		private Texture2D[] texture;
-		private string[] name;
+		private Texture2D[] textures;
+		private string[] names;
 		static void Main(string[] args)
 		{
 			new ExportGame(args.Length > 0 ? args[0] : "").Run();
@@ -20,14 +20,14 @@ namespace XNBExport
 		{
 			if (name != "")
 			{
-				this.name = new string[] {name};
+				this.names = new string[] {name};
 			}
 			else
 			{
-				this.name = Directory.GetFiles(".", "*.xnb");
-				for (int c = 0; c < this.name.Length; c++)
+				this.names = Directory.GetFiles(".", "*.xnb");
+				for (int c = 0; c < this.names.Length; c++)
 				{
-					this.name[c] = this.name[c].Split(new string[] {".xnb"},
+					this.names[c] = this.names[c].Split(new string[] {".xnb"},
 					                                  StringSplitOptions.RemoveEmptyEntries)[0];
 				}
 			}
@@ -36,18 +36,18 @@ namespace XNBExport
 		
 		protected override void LoadContent()
 		{
-			texture = new Texture2D[name.Length];
-			for (int c = 0; c < texture.Length; c++)
+			textures = new Texture2D[names.Length];
+			for (int c = 0; c < textures.Length; c++)
 			{
-				texture[c] = Content.Load<Texture2D>(name[c]);
+				textures[c] = Content.Load<Texture2D>(names[c]);
 			}
 			base.LoadContent();
 		}
 		protected override void Draw(GameTime gameTime)
 		{
-		    for (int c = 0; c < texture.Length; c++)
+		    for (int c = 0; c < textures.Length; c++)
 		    {
-		    	texture[c].Save(name[c] + ".png", ImageFileFormat.Png);
+		    	textures[c].Save(names[c] + ".png", ImageFileFormat.Png);
 		    }
 			base.Draw(gameTime);
 		    this.Exit();
